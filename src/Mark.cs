@@ -1,0 +1,25 @@
+using UnityEngine;
+using System.Collections;
+
+public class Mark : MonoBehaviour {
+
+    /// <summary>
+    /// Destroys this object two seconds after it starts.
+    /// </summary>
+    IEnumerator Example()
+    {
+        
+        yield return new WaitForSeconds(2);
+        DestroyObject(gameObject);
+    }
+
+	void Start () 
+    {
+	    StartCoroutine(Example());
+	}
+	
+	void Update () 
+    {
+		
+	}
+}
