@@ -344,8 +344,7 @@ public class Car : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Turns on the minigun flag in PlayerPrefs and uses one charge. The lowered count is not saved
-	/// here.
+	/// Turns on the minigun flag in PlayerPrefs and uses one charge, saved like the others.
 	/// </summary>
 	public void Minigun()
 	{
@@ -356,6 +355,7 @@ public class Car : MonoBehaviour {
 
 			minigunbool = true;
 			PlayerPrefs.SetInt ("minigunbool", minigunbool ? 1 : 0);
+			PlayerPrefs.SetInt ("minigunbuff", minigunbuff);
 		}
 	}
 

@@ -57,10 +57,8 @@ public class Garage : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 	
-		// Reads the "FirstLogin" key while the block below writes "FirstBrains", so this flag
-		// stays false on every visit and the starting balance of 10 is written each time Start
-		// runs.
-		FirstBrains = PlayerPrefs.GetInt ("FirstLogin")>0;
+		// The starting balance of 10 is written once; "FirstBrains" stays 1 after it.
+		FirstBrains = PlayerPrefs.GetInt ("FirstBrains")>0;
 	
 		if(!FirstBrains)
 		{
@@ -353,9 +351,8 @@ public class Garage : MonoBehaviour {
 						BrainValue = PlayerPrefs.GetInt ("BrainValue");
 								blotnik1 = PlayerPrefs.GetInt ("blotnik1") > 0;
 
-								// No balance check here, so the first vehicle can push BrainValue
-								// below zero, e.g. 3 - 5 = -2.
-								if (!blotnik1) {
+								// Buys only when affordable, as the others do with their price.
+								if (!blotnik1 && BrainValue >= 5) {
 									BrainValue -= 5;
 									blotnik1 = true;
 								Blotnik = 1;

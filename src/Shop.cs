@@ -23,10 +23,8 @@ public class Shop : MonoBehaviour {
     private int speedbuff;
     private int slowbuff;
     void Start () {
-        // Reads "FirstLogin" but writes "FirstBrains". Because the keys differ, the gift of 10
-        // brains runs on every Start unless something else sets "FirstLogin", which overwrites any
-        // saved balance.
-        FirstBrains = PlayerPrefs.GetInt("FirstLogin") > 0;
+        // The gift of 10 brains is given once; "FirstBrains" stays 1 after it.
+        FirstBrains = PlayerPrefs.GetInt("FirstBrains") > 0;
         if (!FirstBrains)
         {
             BrainValue = 10;
