@@ -179,7 +179,9 @@ public static class Scenes
 		complete.star3 = Art("star3");
 		shop.Respawn = New("Respawn", null, false);
 		var zombie = Zombie();
-		New("RespawnPrefabs", shop.Respawn).AddComponent<RespawnPrefabs>().EnemyPrefabs = zombie;
+		var spawner = New("RespawnPrefabs", shop.Respawn);
+		spawner.transform.position = new Vector3(10, 0, 18);
+		spawner.AddComponent<RespawnPrefabs>().EnemyPrefabs = zombie;
 		var res = New("RES_2", shop.Respawn);
 		res.transform.position = new Vector3(5, 0, 6);
 		res.AddComponent<RES_2>().EnemyPrefabs = zombie;
