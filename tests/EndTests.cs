@@ -12,6 +12,9 @@ public class EndTests : Play
 		Assert.Equal(2, Pref("Hp"));
 		Hit("Human");
 		Assert.True(Shown("Heart2"));
+		Hit("ElementsDestract");
+		Assert.False(Shown("Heart2"));
+		Assert.True(Shown("Heart1"));
 		Hit("Wall");
 		Assert.False(Shown("Heart2") || Shown("Heart1"));
 		Assert.True(Shown("LOSE"));

@@ -10,9 +10,10 @@ public class ModeTests : Play
 		Assert.Equal("3", Label("sec"));
 		Assert.Equal("3", Label("tssec"));
 		Assert.Equal(3, Pref("bestall"));
-		Do("run 58");
+		Do("run 57");
 		Assert.Equal("1", Label("min"));
-		Assert.Equal("1", Label("sec"));
+		Assert.Equal("0", Label("sec"));
+		Do("run 1");
 		Assert.Equal(61, Pref("bestall"));
 		Do("escape", "call MenuSCR.ChalangeMode", "run 5.1");
 		Assert.Equal("5", Label("sec"));
@@ -38,6 +39,23 @@ public class ModeTests : Play
 		Assert.InRange(two.eulerAngles.z, 30, 50);
 		Do("hold Left 1");
 		Assert.InRange(one.eulerAngles.z, 315, 325);
+	}
+
+	[Fact]
+	public void ArenaZombieCountsOnceForTwoCarsAndWallsClearTheArena()
+	{
+		Do("call MenuSCR.Multi", "run 2.1");
+		var zombie = GameObject.Find("Zombie").transform.position;
+		Get("Car").transform.position = Get("Car2").transform.position = zombie;
+		Do("run 0.02");
+		Assert.Equal(1, Pref("DeadZombie"));
+		Assert.Equal(1, Count("Zombie"));
+		GameObject.Find("Zombie").transform.position = new Vector3(0, 0, 21);
+		GameObject.Find("Human").transform.position = new Vector3(5, 0, -19.5f);
+		Do("run 0.02");
+		Assert.Equal(0, Count("Zombie"));
+		Assert.Equal(1, Count("Human"));
+		Assert.Equal(1, Pref("DeadZombie"));
 	}
 
 	[Fact]
