@@ -132,9 +132,11 @@ namespace UnityEngine
 		public static List<Collider> Colliders()
 		{
 			var list = new List<Collider>();
-			foreach (var o in objects)
-				if (o.activeInHierarchy && !doomed.Contains(o) && o.GetComponent<Collider>() != null)
-					list.Add(o.GetComponent<Collider>());
+			foreach (var o in objects) {
+				var c = o.GetComponent<Collider>();
+				if (c != null && o.activeInHierarchy && !doomed.Contains(o))
+					list.Add(c);
+			}
 			return list;
 		}
 
@@ -168,9 +170,11 @@ namespace UnityEngine
 		static void Look()
 		{
 			var cameras = new List<Camera>();
-			foreach (var o in objects)
-				if (o.activeInHierarchy && o.GetComponent<Camera>() != null && o.GetComponent<Camera>().enabled)
-					cameras.Add(o.GetComponent<Camera>());
+			foreach (var o in objects) {
+				var c = o.GetComponent<Camera>();
+				if (c != null && c.enabled && o.activeInHierarchy)
+					cameras.Add(c);
+			}
 			foreach (var o in objects.ToArray()) {
 				var r = o.GetComponent<Renderer>();
 				if (r == null || !o.activeInHierarchy)

@@ -108,11 +108,8 @@ namespace UnityEngine
 
 	public class AudioSource : Behaviour
 	{
-		public int plays;
-
 		public void Play()
 		{
-			plays++;
 		}
 	}
 
