@@ -179,6 +179,7 @@ public static class Scenes
 		complete.star3 = Art("star3");
 		shop.Respawn = New("Respawn", null, false);
 		var zombie = Zombie();
+		zombie.GetComponent<Enemy>().Get = true;
 		var spawner = New("RespawnPrefabs", shop.Respawn);
 		spawner.transform.position = new Vector3(10, 0, 18);
 		spawner.AddComponent<RespawnPrefabs>().EnemyPrefabs = zombie;
@@ -191,14 +192,19 @@ public static class Scenes
 		last.ALL = car.ALL;
 		Target("DIE", -19);
 		Box("DEAD", "DEAD", 0, -19, 66, 2);
-		Box("Wall", "PlaneColider", 31, 0, 2, 40);
-		Box("Wall", "PlaneColider", -32, 0, 2, 40);
+		Sides();
 		Box("Caput", "Untagged", -25, 17, 16, 2).GetComponent<Collider>().isTrigger = true;
 		var pieces = New("Mesh", null, false);
 		pieces.transform.position = new Vector3(-15, 0, 0);
 		Box("ElementsDestract", "Untagged", -15, 0, 2, 2).AddComponent<ElementsDestract>().Mesh = pieces;
 		New("Mark").AddComponent<Mark>();
 		New("spining").AddComponent<spining>();
+	}
+
+	static void Sides()
+	{
+		Box("Wall", "PlaneColider", 31, 0, 2, 40);
+		Box("Wall", "PlaneColider", -32, 0, 2, 40);
 	}
 
 	static void Target(string tag, float z)
@@ -246,6 +252,7 @@ public static class Scenes
 		Target("DIE", -19);
 		Box("Wall", "DEADARENA", 0, 21, 70, 2);
 		Box("Wall", "DEADARENA", 0, -21, 70, 2);
+		Sides();
 		New("back").AddComponent<back>();
 		return car;
 	}
@@ -284,8 +291,9 @@ public static class Scenes
 		Target("DIE2", 19);
 		Spawner("respawn", 17, zombie);
 		Spawner("respawn1", -17, zombie);
-		Walker("Human", "Human", -10, -15, 0, 3, null);
-		Walker("Human", "Human", 10, 15, 180, 3, null).GetComponent<Humen>().target = true;
+		var one = Walker("Human", "Human", -20, -15, 0, 3, null).GetComponent<Humen>();
+		one.target = one.Get = true;
+		Walker("Human", "Human", 20, 15, 180, 3, null).GetComponent<Humen>().Get = true;
 	}
 
 	static void Tutorial()

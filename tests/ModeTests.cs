@@ -23,6 +23,25 @@ public class ModeTests : Play
 	}
 
 	[Fact]
+	public void ChallengeRunEndsAtTheThirdWall()
+	{
+		Do("call MenuSCR.ChalangeMode", "run 11");
+		Assert.Equal(2, Pref("Hp"));
+		Assert.False(Shown("Heart3"));
+		Do("run 3", "hold Right 1.8", "run 5");
+		Assert.Equal(1, Pref("Hp"));
+		Assert.False(Shown("LOSE"));
+		Do("run 12");
+		Assert.True(Shown("LOSE"));
+		Assert.Null(Get("Car"));
+		Assert.Equal(0, Time.timeScale);
+		string sec = Label("sec");
+		Do("run 5");
+		Assert.Equal(sec, Label("sec"));
+		Assert.Equal(int.Parse(sec), Pref("bestall"));
+	}
+
+	[Fact]
 	public void TwoPlayersSteerTheirOwnCars()
 	{
 		Do("call MenuSCR.Multi");

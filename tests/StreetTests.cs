@@ -42,6 +42,25 @@ public class StreetTests : Play
 	}
 
 	[Fact]
+	public void ZombiesAndArenaPedestriansTurnTowardTheirTargets()
+	{
+		Level(1);
+		Get("Car").GetComponent<Car>().speed = 0;
+		Do("run 3.02");
+		var zombie = GameObject.Find("Zombie").transform;
+		Do("run 3");
+		Assert.InRange(zombie.position.x, 3, 4.7);
+		Assert.InRange(zombie.position.z, -1, 1);
+		Menu();
+		Do("call MenuSCR.Multi", "run 4");
+		var humans = Engine.objects.FindAll(o => o.name == "Human");
+		Assert.InRange(humans[0].transform.position.x, -16, -14);
+		Assert.InRange(humans[0].transform.position.z, -5, -3);
+		Assert.InRange(humans[1].transform.position.x, 14, 16);
+		Assert.InRange(humans[1].transform.position.z, 3, 5);
+	}
+
+	[Fact]
 	public void HitZombieCountsOnceAndLeavesDebris()
 	{
 		Level(1);
