@@ -195,7 +195,6 @@ public static class Scenes
 		Sides();
 		Box("Caput", "Untagged", -25, 17, 16, 2).GetComponent<Collider>().isTrigger = true;
 		var pieces = New("Mesh", null, false);
-		pieces.transform.position = new Vector3(-15, 0, 0);
 		Box("ElementsDestract", "Untagged", -15, 0, 2, 2).AddComponent<ElementsDestract>().Mesh = pieces;
 		New("Mark").AddComponent<Mark>();
 		New("spining").AddComponent<spining>();

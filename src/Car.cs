@@ -311,6 +311,7 @@ public class Car : MonoBehaviour {
 			crash = GetComponent<AudioSource>();
 			Hp= PlayerPrefs.GetInt ("Hp");
 			Hp--;
+			Check();
 			PlayerPrefs.SetInt("Hp", Hp);
 			crash.Play ();
 		

@@ -26,7 +26,7 @@ public class CarInGarage : MonoBehaviour {
 	public void black()
 	{
 
-				GetComponent<Renderer>().material.SetColor ("Material.019", Color.black);
+				GetComponent<Renderer>().material.SetColor ("_Color", Color.black);
 				ColorValue = 1;
 				PlayerPrefs.SetInt("ColorValue", ColorValue);
 		print ("saas");
@@ -41,7 +41,7 @@ public class CarInGarage : MonoBehaviour {
 	{
 
 
-			GetComponent<Renderer>().material.SetColor ("Material.019", Color.gray);
+			GetComponent<Renderer>().material.SetColor ("_Color", Color.gray);
 				ColorValue = 2;
 				PlayerPrefs.SetInt("ColorValue", ColorValue);
 
@@ -55,7 +55,7 @@ public class CarInGarage : MonoBehaviour {
 	{
 
 	
-			GetComponent<Renderer>().material.SetColor ("Material.019", Color.green);
+			GetComponent<Renderer>().material.SetColor ("_Color", Color.green);
 				ColorValue = 3;
 				PlayerPrefs.SetInt("ColorValue", ColorValue);
 
@@ -64,7 +64,7 @@ public class CarInGarage : MonoBehaviour {
 	{
 
 	
-			GetComponent<Renderer>().material.SetColor ("Material.019", Color.blue);
+			GetComponent<Renderer>().material.SetColor ("_Color", Color.blue);
 				ColorValue = 4;
 				PlayerPrefs.SetInt("ColorValue", ColorValue);
 
@@ -74,7 +74,7 @@ public class CarInGarage : MonoBehaviour {
 	public void red()
 	{
 
-			GetComponent<Renderer>().material.SetColor ("Material.019", Color.red);
+			GetComponent<Renderer>().material.SetColor ("_Color", Color.red);
 			ColorValue = 5;
 			PlayerPrefs.SetInt("ColorValue", ColorValue);
 

@@ -15,7 +15,7 @@ public class ElementsDestract : MonoBehaviour {
 	{
 		if (col.gameObject.tag == "CarTut") {
 			DestroyObject (gameObject);
-			Instantiate(Mesh);
+			Instantiate(Mesh, transform.position, transform.rotation);
 		}
 
 

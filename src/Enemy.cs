@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Zombie that moves forward and can turn toward the object tagged "DIE". Kills and lives are
-/// shared through PlayerPrefs.
+/// Zombie that moves forward and can turn toward the object tagged "DIE", or "DIE2" when target is
+/// set. Kills and lives are shared through PlayerPrefs.
 /// </summary>
 public class Enemy : MonoBehaviour {
 	public GameObject Pieces;
@@ -28,7 +28,6 @@ public class Enemy : MonoBehaviour {
 		slowdown = 0;
 		PlayerPrefs.SetInt("slowdown", slowdown);
 
-		tr_Player = GameObject.FindGameObjectWithTag ("DIE").transform;
 		
 
 	}//---start
@@ -78,7 +77,7 @@ public class Enemy : MonoBehaviour {
 		slowdown = PlayerPrefs.GetInt("slowdown");
 		// Speed minus slowdown: with default 2 and slowdown 2 the zombie stops.
 		transform.position += transform.forward * (speed - slowdown) * Time.deltaTime;
-		tr_Player = GameObject.FindGameObjectWithTag("DIE").transform;
+		tr_Player = GameObject.FindGameObjectWithTag(target ? "DIE2" : "DIE").transform;
 		// Get turns the zombie toward the target a little each frame instead of snapping to face
 		// it.
 		if (Get) {

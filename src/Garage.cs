@@ -95,10 +95,9 @@ public class Garage : MonoBehaviour {
 			Ray ray = ThisCam.ScreenPointToRay (Input.mousePosition);
 			if (Physics.Raycast (ray, out hit, 2000.0f))
 			{
-				// Contains matches any collider whose name includes "blotnik", so clicks on
-				// "blotnik2" to "blotnik8" also enter this block first; the more specific block
-				// below then runs and overrides the highlight, selection and price shown.
-				if (hit.collider.gameObject.name.Contains ("blotnik"))
+				// The first vehicle's collider alone, so a click on "blotnik2" to "blotnik8"
+				// neither selects vehicle one nor marks it for BUY.
+				if (hit.collider.gameObject.name == "blotnik")
 				{
 					Lajt.transform.position = new Vector3 (8.35f,6.95f,1.1f);
 

@@ -10,12 +10,10 @@ public class EndTests : Play
 		Hit("Wall");
 		Assert.False(Shown("Heart3"));
 		Assert.Equal(2, Pref("Hp"));
-		Hit("Human");
-		Assert.True(Shown("Heart2"));
-		Hit("ElementsDestract");
+		Hit("Wall");
 		Assert.False(Shown("Heart2"));
 		Assert.True(Shown("Heart1"));
-		Hit("Wall");
+		Hit("Human");
 		Assert.False(Shown("Heart2") || Shown("Heart1"));
 		Assert.True(Shown("LOSE"));
 		Assert.False(Shown("ALL"));

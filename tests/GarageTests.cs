@@ -18,12 +18,14 @@ public class GarageTests : Play
 	[Fact]
 	public void OwnedVehicleIsSelectedAndDrivesTheNextLevel()
 	{
-		Prefs(("blotnik3", 1));
+		Prefs(("blotnik1", 1), ("blotnik3", 1));
 		Do("call MenuSCR.garage");
 		Click(3);
 		Assert.Equal(3, Pref("Blotnik"));
 		Assert.True(Shown("owned") && Shown("oblotnik3"));
 		Assert.False(Shown("BUY") || Shown("price3") || Shown("oblotnik1"));
+		Click(4);
+		Assert.Equal(3, Pref("Blotnik"));
 		Do("escape", "call MenuSCR.lvl1f", "call Shop.Continue");
 		Assert.True(Shown("oblotnik3"));
 		Assert.False(Shown("oblotnik1"));
@@ -72,7 +74,7 @@ public class GarageTests : Play
 		var paints = new[] { ("black", Color.black), ("Gray", Color.gray), ("green", Color.green), ("blue", Color.blue), ("red", Color.red) };
 		for (int i = 0; i < paints.Length; i++) {
 			Do("call CarInGarage." + paints[i].Item1);
-			Assert.Equal(paints[i].Item2, Get("car").GetComponent<Renderer>().material.colors["Material.019"]);
+			Assert.Equal(paints[i].Item2, Get("car").GetComponent<Renderer>().material.colors["_Color"]);
 			Assert.Equal(i + 1, Pref("ColorValue"));
 		}
 	}

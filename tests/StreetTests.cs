@@ -58,6 +58,11 @@ public class StreetTests : Play
 		Assert.InRange(humans[0].transform.position.z, -5, -3);
 		Assert.InRange(humans[1].transform.position.x, 14, 16);
 		Assert.InRange(humans[1].transform.position.z, 3, 5);
+		var chaser = Get("Zombie").GetComponent<Enemy>();
+		chaser.target = chaser.Get = true;
+		var second = Object.Instantiate(chaser.gameObject, new Vector3(10, 0, -10), Quaternion.Euler(0, 90, 0)).transform;
+		Do("run 2");
+		Assert.True(second.position.z > -8);
 	}
 
 	[Fact]
@@ -121,6 +126,7 @@ public class StreetTests : Play
 		Hit("ElementsDestract");
 		Assert.False(Shown("ElementsDestract"));
 		Assert.Equal(1, Count("Mesh"));
+		Assert.Equal(new Vector3(-15, 0, 0).ToString(), Engine.objects.FindLast(o => o.name == "Mesh").transform.position.ToString());
 		float angle = Get("spining").transform.eulerAngles.z;
 		Do("run 0.1");
 		Assert.Equal((angle + 100) % 360, Get("spining").transform.eulerAngles.z, 0);
