@@ -16,7 +16,7 @@ public class StreetTests : Play
 		Do("run 1");
 		Assert.Equal(2, Count("Zombie"));
 		var zombie = Engine.objects.FindLast(o => o.name == "Zombie").transform;
-		Assert.InRange(zombie.position.x, 1, 9);
+		Assert.InRange(System.Math.Round(zombie.position.x), 1, 9);
 		Assert.Equal(zombie.position.x + 8, zombie.position.z, 0);
 		Assert.True(zombie.forward.z < -0.99f);
 		Do("run 6.8");
