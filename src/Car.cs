@@ -84,9 +84,7 @@ public class Car : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		var paintRenderer =  GetComponent<Renderer>();
-
-		paintRenderer.material.SetColor("Car1", Color.red);
+		GetComponent<Renderer>().material.SetColor("Car1", Color.red);
 
 		// Blotnik picks which one of the eight oblotnik objects to show. Any value outside 1..8,
 		// including the unset default 0, shows none.
@@ -301,7 +299,7 @@ public class Car : MonoBehaviour {
 			BloodEffect.SetActive(true);
 			// One shared blood effect is moved to each hit, so a new hit takes over the one before
 			// it.
-			BloodEffect.transform.position = new Vector3(col.gameObject.transform.position.x,col.gameObject.transform.position.y,col.gameObject.transform.position.z);
+			BloodEffect.transform.position = col.gameObject.transform.position;
 		StartCoroutine(Example2 ());
 	
 		}

@@ -65,7 +65,7 @@ public class Garage : MonoBehaviour {
 			BrainValue = 10;
 
 			PlayerPrefs.SetInt ("BrainValue", BrainValue);
-			BrainT.text = "" + BrainValue.ToString ();
+			BrainT.text = "" + BrainValue;
 			FirstBrains = true;
 			PlayerPrefs.SetInt ("FirstBrains", FirstBrains ? 1 : 0);
 		}
@@ -73,7 +73,7 @@ public class Garage : MonoBehaviour {
 			// Reloaded from PlayerPrefs so the label shows the stored balance whichever branch ran
 			// above.
 			BrainValue = PlayerPrefs.GetInt ("BrainValue");
-			BrainT.text = "" + BrainValue.ToString ();
+			BrainT.text = "" + BrainValue;
 
 	
 	

@@ -31,7 +31,7 @@ public class Humen: MonoBehaviour {
 		if(Get){
 			// Turn rate scales with frame time, so the turn eases toward the target rather than
 			// snapping.
-			transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation (tr_Player.position - transform.position), Time.deltaTime * 1);;
+			transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation (tr_Player.position - transform.position), Time.deltaTime * 1);
 		}
 
 	}

@@ -20,7 +20,7 @@ public class RES_2 : MonoBehaviour {
         print(number);
         number = Random.Range(1, 10);
         yield return new WaitForSeconds(1);
-        Instantiate(EnemyPrefabs, new Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z), Quaternion.Euler(0, 180, 0));
+        Instantiate(EnemyPrefabs, transform.position, Quaternion.Euler(0, 180, 0));
         number = Random.Range(1, 10);
         yield return new WaitForSeconds(8);
 

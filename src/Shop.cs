@@ -29,7 +29,7 @@ public class Shop : MonoBehaviour {
         {
             BrainValue = 10;
             PlayerPrefs.SetInt("BrainValue", BrainValue);
-            BrainT.text = string.Empty + BrainValue.ToString();
+            BrainT.text = "" + BrainValue;
 
             FirstBrains = true;
             PlayerPrefs.SetInt("FirstBrains", (FirstBrains ? 1 : 0));
@@ -37,15 +37,15 @@ public class Shop : MonoBehaviour {
         }
         // Reloaded from prefs so the label shows the stored balance whichever branch ran.
         BrainValue = PlayerPrefs.GetInt("BrainValue");
-        BrainT.text = string.Empty + BrainValue.ToString();
+        BrainT.text = "" + BrainValue;
 
         speedbuff = PlayerPrefs.GetInt("speedbuff");
-        SpeedT.text = string.Empty + speedbuff.ToString();
+        SpeedT.text = "" + speedbuff;
 
         slowbuff = PlayerPrefs.GetInt("slowbuff");
-        SlowT.text = string.Empty + slowbuff.ToString();
+        SlowT.text = "" + slowbuff;
 
-        BrainT.text = string.Empty + BrainValue.ToString();
+        BrainT.text = "" + BrainValue;
     }
 
     public void PlusMeat()
@@ -68,9 +68,9 @@ public class Shop : MonoBehaviour {
             BrainValue -= 10;
             PlayerPrefs.SetInt("BrainValue", BrainValue);
             speedbuff = PlayerPrefs.GetInt("speedbuff");
-            SpeedT.text = string.Empty + speedbuff.ToString();
+            SpeedT.text = "" + speedbuff;
 
-            BrainT.text = string.Empty + BrainValue.ToString();
+            BrainT.text = "" + BrainValue;
 
         }
         else
@@ -92,9 +92,9 @@ public class Shop : MonoBehaviour {
             PlayerPrefs.SetInt("BrainValue", BrainValue);
             slowbuff = PlayerPrefs.GetInt("slowbuff");
 
-            SlowT.text = string.Empty + slowbuff.ToString();
+            SlowT.text = "" + slowbuff;
 
-            BrainT.text = string.Empty + BrainValue.ToString();
+            BrainT.text = "" + BrainValue;
 
         }
         else

@@ -17,19 +17,19 @@ public class TimeRES : MonoBehaviour {
 	IEnumerator Example ()
 	{
 		yield return new WaitForSeconds (2);     
-		 Instantiate(EnemyPrefabs2, new Vector3 (transform.position.x, transform.position.y, transform.position.z), Quaternion.Euler (0f, x, 0f));
+		 Instantiate(EnemyPrefabs2, transform.position, Quaternion.Euler (0f, x, 0f));
 
 		yield return new WaitForSeconds (11);     
-		Instantiate(EnemyPrefabs, new Vector3 (transform.position.x, transform.position.y, transform.position.z), Quaternion.Euler (0f, x, 0f));
+		Instantiate(EnemyPrefabs, transform.position, Quaternion.Euler (0f, x, 0f));
 
 		yield return new WaitForSeconds (11);     
-		Instantiate(EnemyPrefabs3, new Vector3 (transform.position.x, transform.position.y, transform.position.z), Quaternion.Euler (0f, x, 0f));
+		Instantiate(EnemyPrefabs3, transform.position, Quaternion.Euler (0f, x, 0f));
 
 		yield return new WaitForSeconds (11);     
-		Instantiate(EnemyPrefabs, new Vector3 (transform.position.x, transform.position.y, transform.position.z), Quaternion.Euler (0f, x, 0f));
+		Instantiate(EnemyPrefabs, transform.position, Quaternion.Euler (0f, x, 0f));
 
 		yield return new WaitForSeconds (11);     
-		Instantiate(EnemyPrefabs, new Vector3 (transform.position.x, transform.position.y, transform.position.z), Quaternion.Euler (0f, x, 0f));
+		Instantiate(EnemyPrefabs, transform.position, Quaternion.Euler (0f, x, 0f));
 
 		yield return new WaitForSeconds (11);     
 
