@@ -53,7 +53,7 @@ public class Car : MonoBehaviour {
 	/// <summary>
 	/// Ends the speed power-up: after 5 seconds speed goes back to the default of 5.
 	/// </summary>
-	IEnumerator Example ()
+	IEnumerator Speeding ()
 	{
 		yield return new WaitForSeconds(5);
 
@@ -61,7 +61,7 @@ public class Car : MonoBehaviour {
 
 
 	}
-	IEnumerator Example2 ()
+	IEnumerator Bleeding ()
 	{
 		yield return new WaitForSeconds(3);
 		 
@@ -300,7 +300,7 @@ public class Car : MonoBehaviour {
 			// One shared blood effect is moved to each hit, so a new hit takes over the one before
 			// it.
 			BloodEffect.transform.position = col.gameObject.transform.position;
-		StartCoroutine(Example2 ());
+		StartCoroutine(Bleeding ());
 	
 		}
 
@@ -336,7 +336,7 @@ public class Car : MonoBehaviour {
 			speed200.text =""+ speedbuff; 
 
 			speed = 10;
-			StartCoroutine (Example ());
+			StartCoroutine (Speeding ());
 			PlayerPrefs.SetInt ("speedbuff", speedbuff);
 		}
 	

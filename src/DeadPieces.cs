@@ -6,7 +6,7 @@ using System.Collections;
 /// </summary>
 public class DeadPieces : MonoBehaviour {
 
-	IEnumerator Example ()
+	IEnumerator Vanish ()
 	{
 		yield return new WaitForSeconds(6);
 		DestroyObject (gameObject);
@@ -16,7 +16,7 @@ public class DeadPieces : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-		StartCoroutine(Example ());
+		StartCoroutine(Vanish ());
 
 	}
 }

@@ -8,7 +8,7 @@ public class Enemy : MonoBehaviour {
 	public GameObject Pieces;
 	public float speed = 2.0f;
 	private bool Complete;
-	private Transform Human,tr_Player;
+	private Transform Human,tr_Target;
 	public bool target;
 	public bool Get;
 	private bool killing;
@@ -20,9 +20,9 @@ public class Enemy : MonoBehaviour {
 	void Start () 
 	{
 		if (!target ) {
-			tr_Player = GameObject.FindGameObjectWithTag ("DIE").transform;
+			tr_Target = GameObject.FindGameObjectWithTag ("DIE").transform;
 		} else {
-			tr_Player = GameObject.FindGameObjectWithTag ("DIE2").transform;
+			tr_Target = GameObject.FindGameObjectWithTag ("DIE2").transform;
 		}
 
 		slowdown = 0;
@@ -77,12 +77,12 @@ public class Enemy : MonoBehaviour {
 		slowdown = PlayerPrefs.GetInt("slowdown");
 		// Speed minus slowdown: with default 2 and slowdown 2 the zombie stops.
 		transform.position += transform.forward * (speed - slowdown) * Time.deltaTime;
-		tr_Player = GameObject.FindGameObjectWithTag(target ? "DIE2" : "DIE").transform;
+		tr_Target = GameObject.FindGameObjectWithTag(target ? "DIE2" : "DIE").transform;
 		// Get turns the zombie toward the target a little each frame instead of snapping to face
 		// it.
 		if (Get) {
 			transform.rotation = 
-				Quaternion.Slerp (transform.rotation, Quaternion.LookRotation(tr_Player.position - transform.position), 1f * Time.deltaTime);
+				Quaternion.Slerp (transform.rotation, Quaternion.LookRotation(tr_Target.position - transform.position), 1f * Time.deltaTime);
 		}
 	}
 }

@@ -10,15 +10,15 @@ public class Humen: MonoBehaviour {
 	public int slowdown;
 	public bool target;
 	public bool Get;
-	Transform tr_Player;
+	Transform tr_Target;
 	void Start () {
 
 		if (!target) {
 			// Throws if no object with the tag exists when Start runs.
-			tr_Player = GameObject.FindGameObjectWithTag ("DIE").transform;
+			tr_Target = GameObject.FindGameObjectWithTag ("DIE").transform;
 
 		} else {
-			tr_Player = GameObject.FindGameObjectWithTag ("DIE2").transform;
+			tr_Target = GameObject.FindGameObjectWithTag ("DIE2").transform;
 		}
 	}
 	
@@ -31,7 +31,7 @@ public class Humen: MonoBehaviour {
 		if(Get){
 			// Turn rate scales with frame time, so the turn eases toward the target rather than
 			// snapping.
-			transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation (tr_Player.position - transform.position), Time.deltaTime * 1);
+			transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation (tr_Target.position - transform.position), Time.deltaTime * 1);
 		}
 
 	}

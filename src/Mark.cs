@@ -6,7 +6,7 @@ public class Mark : MonoBehaviour {
     /// <summary>
     /// Destroys this object two seconds after it starts.
     /// </summary>
-    IEnumerator Example()
+    IEnumerator Vanish()
     {
         
         yield return new WaitForSeconds(2);
@@ -15,7 +15,7 @@ public class Mark : MonoBehaviour {
 
 	void Start () 
     {
-	    StartCoroutine(Example());
+	    StartCoroutine(Vanish());
 	}
 	
 	void Update () 

@@ -100,7 +100,7 @@ public class MenuSCR : MonoBehaviour {
     /// <summary>
     /// Opens the level panel after 0.3 seconds. Nothing shown here starts this coroutine.
     /// </summary>
-    IEnumerator Example()
+    IEnumerator OpenLevels()
     {
 
         yield return new WaitForSeconds(.3f);

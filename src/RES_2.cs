@@ -10,7 +10,7 @@ public class RES_2 : MonoBehaviour {
     public GameObject EnemyPrefabs;
 
     int number;
-    IEnumerator Example()
+    IEnumerator Spawn()
     {
 
         // Random values set here are never used for the spawn position. Only the wait lengths
@@ -32,6 +32,6 @@ public class RES_2 : MonoBehaviour {
 
     void Start () {
         print("sasasa");
-        StartCoroutine(Example());
+        StartCoroutine(Spawn());
     }
 }

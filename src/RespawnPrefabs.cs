@@ -11,7 +11,7 @@ public class RespawnPrefabs : MonoBehaviour {
     public GameObject LastEnemy;
 
     int number;
-    IEnumerator Example()
+    IEnumerator Spawn()
     {
 
         number = Random.Range(1, 10);
@@ -35,7 +35,7 @@ public class RespawnPrefabs : MonoBehaviour {
 
     // Use this for initialization
     void Start () {
-        StartCoroutine(Example());
+        StartCoroutine(Spawn());
     }
 
     // Update is called once per frame

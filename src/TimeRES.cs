@@ -7,29 +7,29 @@ public class TimeRES : MonoBehaviour {
 	public GameObject EnemyPrefabs, EnemyPrefabs2, EnemyPrefabs3,EnemyPrefabs4;
 
 
-	private int x;
+	private int yaw;
 
 
 	/// <summary>
 	/// Fixed schedule in scaled time: EnemyPrefabs2 at 2 s, then EnemyPrefabs, EnemyPrefabs3,
 	/// EnemyPrefabs, EnemyPrefabs at 13, 24, 35 and 46 s; nothing spawns after.
 	/// </summary>
-	IEnumerator Example ()
+	IEnumerator Spawn ()
 	{
 		yield return new WaitForSeconds (2);     
-		 Instantiate(EnemyPrefabs2, transform.position, Quaternion.Euler (0f, x, 0f));
+		 Instantiate(EnemyPrefabs2, transform.position, Quaternion.Euler (0f, yaw, 0f));
 
 		yield return new WaitForSeconds (11);     
-		Instantiate(EnemyPrefabs, transform.position, Quaternion.Euler (0f, x, 0f));
+		Instantiate(EnemyPrefabs, transform.position, Quaternion.Euler (0f, yaw, 0f));
 
 		yield return new WaitForSeconds (11);     
-		Instantiate(EnemyPrefabs3, transform.position, Quaternion.Euler (0f, x, 0f));
+		Instantiate(EnemyPrefabs3, transform.position, Quaternion.Euler (0f, yaw, 0f));
 
 		yield return new WaitForSeconds (11);     
-		Instantiate(EnemyPrefabs, transform.position, Quaternion.Euler (0f, x, 0f));
+		Instantiate(EnemyPrefabs, transform.position, Quaternion.Euler (0f, yaw, 0f));
 
 		yield return new WaitForSeconds (11);     
-		Instantiate(EnemyPrefabs, transform.position, Quaternion.Euler (0f, x, 0f));
+		Instantiate(EnemyPrefabs, transform.position, Quaternion.Euler (0f, yaw, 0f));
 
 		yield return new WaitForSeconds (11);     
 
@@ -47,22 +47,22 @@ public class TimeRES : MonoBehaviour {
 
 
 		
-		// Sets the yaw of spawned enemies; names other than these two leave x at its default 0.
+		// Sets the yaw of spawned enemies; other names leave it at its default 0.
 		if (gameObject.name == "respawn1") 
 		{			
-			x = 0;				
+			yaw = 0;				
 		} else 
 			
 			if (gameObject.name == "respawn") 
 		{
-			x = 180; 
+			yaw = 180; 
 				print (gameObject.name);
 		}
 
 		
 
 
-		StartCoroutine (Example());
+		StartCoroutine (Spawn());
 	}
 
 	// Update is called once per frame

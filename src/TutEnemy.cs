@@ -17,7 +17,7 @@ public class TutEnemy : MonoBehaviour {
 	
 
 	}
-	IEnumerator Example2 ()
+	IEnumerator BackToMenu ()
 	{
 
 		DPLoadScreen.Instance.LoadLevel("menu", true, "LoadScreenPressToContinue"); 
@@ -32,7 +32,7 @@ public class TutEnemy : MonoBehaviour {
 		if (col.gameObject.tag == "CarTut") {
 			Klaskanie = 
 		GetComponent<AudioSource>();
-			StartCoroutine (Example2());
+			StartCoroutine (BackToMenu());
 
 			TUT = true;
 			// TUT is always true here, so this stores 1.
