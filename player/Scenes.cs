@@ -241,13 +241,15 @@ public static class Scenes
 		car.AddComponent<CarInGarage>();
 	}
 
-	static Car Arena(out GameObject zombie)
+	static Car Arena()
 	{
 		View(20);
 		var car = Drive("Car", "CarTut", -25, 0, 0, false);
 		car.EnemyValue = 1000;
 		Hud(car, false);
-		zombie = Zombie();
+		var zombie = Zombie();
+		Spawner("respawn", 17, zombie);
+		Spawner("respawn1", -17, zombie);
 		Target("DIE", -19);
 		Box("Wall", "DEADARENA", 0, 21, 70, 2);
 		Box("Wall", "DEADARENA", 0, -21, 70, 2);
@@ -266,21 +268,17 @@ public static class Scenes
 
 	static void Timer()
 	{
-		GameObject zombie;
-		Arena(out zombie);
+		Arena();
 		var count = New("Count").AddComponent<Count>();
 		count.min = Label("min", null);
 		count.sec = Label("sec", null);
 		count.tscmin = Label("tscmin", null);
 		count.tssec = Label("tssec", null);
-		Spawner("respawn", 17, zombie);
-		Spawner("respawn1", -17, zombie);
 	}
 
 	static void TwoPlayers()
 	{
-		GameObject zombie;
-		var car = Arena(out zombie);
+		var car = Arena();
 		var second = Drive("Car2", "Multi", 25, 0, 180, false);
 		Share(car, second);
 		GameObject.Find("Right").GetComponent<DownstateButton>().x = true;
@@ -288,8 +286,6 @@ public static class Scenes
 		New("Right1", car.ALL).AddComponent<secDownstateButton>();
 		New("Left1", car.ALL).AddComponent<secDownstateButton>();
 		Target("DIE2", 19);
-		Spawner("respawn", 17, zombie);
-		Spawner("respawn1", -17, zombie);
 		var one = Walker("Human", "Human", -20, -15, 0, 3, null).GetComponent<Humen>();
 		one.target = one.Get = true;
 		Walker("Human", "Human", 20, 15, 180, 3, null).GetComponent<Humen>().Get = true;
